@@ -155,12 +155,8 @@ namespace PDFConverter
 
                     if (path != null)
                     {
-                        // Opens the file with the shell "Open" verb, that is, with whatever
-                        // program the system uses for that file.
-                        Process start = new Process();
-                        start.StartInfo.Verb = "Open";
-                        start.StartInfo.FileName = path;
-                        start.Start();
+                        // Opens the file with whatever program the system uses for that file.
+                        SystemOpener.Open(path);
                     }                   
                 }
             }

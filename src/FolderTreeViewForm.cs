@@ -7,6 +7,7 @@ using System.ComponentModel;
 using WeifenLuo.WinFormsUI.Docking;
 using FileBrowser;
 using ShellDll;
+using PDFConverter.DockingForms.FolderTreeForm;
 
 namespace PDFConverter
 {
@@ -480,6 +481,19 @@ namespace PDFConverter
             return false;
          else
             return true;
+      }
+
+      /// <summary>
+      /// Selects a path as CurrentFolderPath holds it: a real folder, the Desktop or My Computer.
+      /// A path that does not exist selects nothing.
+      /// </summary>
+      /// <param name="path">The path to be selected.</param>
+      /// <param name="expandNode">True if the selected node should be expanded.</param>
+      public TreeNode selectPath(string path, bool expandNode)
+      {
+         if (!isPathExists(path))
+            return null;
+         return selectPath(m_ShellBrowser.GetShellItem(convertPath(path)), expandNode);
       }
 
       /// <summary>

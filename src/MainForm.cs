@@ -74,6 +74,7 @@ namespace PDFConverter
       m_windows.InputFileView.ClearInputFiles += new EventHandler(InputFileView_ClearInputFiles);
       m_windows.Preview.SelectingPageChanged += new SelectingPageChangedEventHandler(Preview_SelectingPageChanged);
       m_progressDialog.UserCancelling += new EventHandler(m_progressDialog_UserCancelling);
+      dockPanel.Resize += new EventHandler(dockPanel_Resize);
     }
 
     private void setConverterEvents()
@@ -763,7 +764,7 @@ namespace PDFConverter
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            this.dockPanel.Skin = dockPanelSkin1;
+            this.dockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.VS2005Theme(dockPanelSkin1);
             this.dockPanel.TabIndex = 2;
             // 
             // m_toolBar

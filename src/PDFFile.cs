@@ -77,7 +77,7 @@ namespace PDFConverter
                 Image image = Image.FromHbitmap(bm.GetHbitmap());
                 Graphics g = Graphics.FromImage(image);
 
-                m_pdf.DrawPageToDC((int)g.GetHdc(), index, 0.75f, 0.75f, true);
+                m_pdf.DrawPageToDC(g.GetHdc(), index, 0.75f, 0.75f, true);
                 // ReleaseHdc must follow the draw. The Graphics cannot be used again while its
                 // device context is held.
                 g.ReleaseHdc();
