@@ -67,10 +67,13 @@ namespace PDFConverter.DockingForms
       public void Load()
       {
          Resize();
-         // Shown where they were first: a hidden window moved straight into a new pane does
-         // not tell that it became visible.
+         // A hidden window is shown where it was first: moved straight into a new pane it
+         // would not tell that it became visible.
          foreach (ToolWindow window in windows())
-            window.Show(m_dockPanel);
+         {
+            if (window.DockPanel != null)
+               window.Show(m_dockPanel);
+         }
          m_folderTreeView.Show(m_dockPanel, DockState.DockLeft);
          m_inputFileView.Show(m_dockPanel, DockState.Document);
          m_outputFileView.Show(m_inputFileView.Pane, DockAlignment.Bottom, 0.4);
