@@ -17,9 +17,18 @@ namespace PDFConverter.Tests
    /// <summary>Test data, the private parts the tests look into, and the message pump.</summary>
    static class TestFiles
    {
+      private static readonly string root = Path.Combine(Path.GetTempPath(), "PDFConverterTests");
+
+      // The folders of an earlier run go first, so the folder tree does not grow with each run.
+      static TestFiles()
+      {
+         if (Directory.Exists(root))
+            Directory.Delete(root, true);
+      }
+
       public static string NewFolder()
       {
-         string folder = Path.Combine(Path.GetTempPath(), "PDFConverterTests", Guid.NewGuid().ToString("N"));
+         string folder = Path.Combine(root, Guid.NewGuid().ToString("N"));
          Directory.CreateDirectory(folder);
          return folder;
       }
