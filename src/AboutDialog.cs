@@ -14,8 +14,7 @@ namespace PDFConverter
       public AboutDialog()
       {
          InitializeComponent();
-         Form mainForm = Application.OpenForms["MainForm"];
-         m_productLabel.Text = (mainForm != null ? mainForm.Text : Application.ProductName) + "\n"
+         m_productLabel.Text = Application.OpenForms["MainForm"].Text + "\n"
             + "Version " + Assembly.GetExecutingAssembly().GetName().Version;
       }
 

@@ -61,7 +61,6 @@ namespace PDFConverter
 
       public PDF2ImageConverter()
       {
-         m_settings.Load();
          m_worker.WorkerReportsProgress = true;
          m_worker.WorkerSupportsCancellation = true;
          m_worker.DoWork += new DoWorkEventHandler(convertFiles);

@@ -73,6 +73,7 @@ namespace PDFConverter.Tests
       public void SettingsAreKeptWithWorkingDefaults()
       {
          PDF2ImageConverter converter = new PDF2ImageConverter();
+         converter.Settings.Load();
          Assert.Equal("Png", converter.Settings.ImageFormat);
          Assert.EndsWith("PDFConverter", converter.Settings.OutputFolder);
 
@@ -81,6 +82,7 @@ namespace PDFConverter.Tests
          converter.Settings.Save();
          Settings.Default.Reload();
          PDF2ImageConverter again = new PDF2ImageConverter();
+         again.Settings.Load();
          Assert.Equal("/tmp/chosen", again.Settings.OutputFolder);
          Assert.Equal("Gif", again.Settings.ImageFormat);
       }
