@@ -94,6 +94,11 @@ namespace WeifenLuo.WinFormsUI.Docking
          return new Rectangle(bar.Width - bar.Height, 0, bar.Height, bar.Height);
       }
 
+      private static bool closeBoxClicked(Control bar, MouseEventArgs e)
+      {
+         return e.Button == MouseButtons.Left && closeBox(bar).Contains(e.Location);
+      }
+
       /// <summary>A tool window's caption: its title, and a close box that closes it.</summary>
       private class Caption : DockPaneCaptionBase
       {
@@ -118,7 +123,7 @@ namespace WeifenLuo.WinFormsUI.Docking
          protected override void OnMouseUp(MouseEventArgs e)
          {
             base.OnMouseUp(e);
-            if (e.Button == MouseButtons.Left && closeBox(this).Contains(e.Location))
+            if (closeBoxClicked(this, e))
                DockPane.CloseActiveContent();
          }
 
@@ -186,7 +191,7 @@ namespace WeifenLuo.WinFormsUI.Docking
          protected override void OnMouseUp(MouseEventArgs e)
          {
             base.OnMouseUp(e);
-            if (e.Button == MouseButtons.Left && closeBox(this).Contains(e.Location))
+            if (closeBoxClicked(this, e))
                DockPane.CloseActiveContent();
          }
 
