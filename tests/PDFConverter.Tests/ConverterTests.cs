@@ -13,7 +13,7 @@ namespace PDFConverter.Tests
    {
       public ConverterTests()
       {
-         Settings.Default.Reset();
+         TestFiles.ResetSettings();
          // The converter raises its events on the thread that started it, as on the main window's.
          SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
       }

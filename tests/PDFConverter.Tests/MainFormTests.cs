@@ -14,7 +14,7 @@ namespace PDFConverter.Tests
    {
       public MainFormTests()
       {
-         Settings.Default.Reset();
+         TestFiles.ResetSettings();
       }
 
       private static MainForm start()

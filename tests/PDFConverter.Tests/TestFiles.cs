@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Configuration;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -7,6 +9,7 @@ using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
+using PDFConverter.Properties;
 using Xunit;
 
 // The tests drive Windows Forms, which wants one test at a time.
@@ -47,6 +50,13 @@ namespace PDFConverter.Tests
          string path = Path.Combine(folder, name);
          System.IO.File.WriteAllBytes(path, builder.Build());
          return path;
+      }
+
+      /// <summary>Every user setting back to its default, in memory, as at a first start.</summary>
+      public static void ResetSettings()
+      {
+         foreach (SettingsProperty property in Settings.Default.Properties)
+            Settings.Default[property.Name] = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString((string)property.DefaultValue);
       }
 
       public static T Field<T>(object owner, string name)
