@@ -108,6 +108,7 @@ namespace PDFConverter.Tests
             item(first, "m_statusBarToolStripMenuItem").PerformClick();
             first.Location = new Point(40, 30);
             first.Size = new Size(900, 700);
+            windows(first).OutputFileView.DockState = DockState.Float;
             windows(first).FolderTreeView.CurrentFolderPath = folder;
             first.Close();
          }
@@ -120,6 +121,8 @@ namespace PDFConverter.Tests
             Assert.True(w.PropertiesView.Visible);
             Assert.Equal(DockState.DockRight, w.PropertiesView.DockState);
             Assert.Equal(DockState.DockLeft, w.FolderTreeView.DockState);
+            Assert.Equal(DockState.Float, w.OutputFileView.DockState);
+            Assert.DoesNotContain("\0", Settings.Default.DockPanelData);
             Assert.False(TestFiles.Field<StatusStrip>(second, "m_statusBar").Visible);
             Assert.Equal(new Point(40, 30), second.Location);
             Assert.Equal(new Size(900, 700), second.Size);
