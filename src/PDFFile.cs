@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using PDFConverter.Properties;
 
 namespace PDFConverter
@@ -74,13 +75,17 @@ namespace PDFConverter
                 // The page is drawn at 0.75 scale on both axes into a bitmap sized to PageWidth by
                 // PageHeight.
                 Bitmap bm = new Bitmap(m_pdf.PageWidth, m_pdf.PageHeight);
-                Image image = Image.FromHbitmap(bm.GetHbitmap());
+                IntPtr hbitmap = bm.GetHbitmap();
+                Image image = Image.FromHbitmap(hbitmap);
+                deleteHbitmap(hbitmap);
+                bm.Dispose();
                 Graphics g = Graphics.FromImage(image);
 
                 m_pdf.DrawPageToDC(g.GetHdc(), index, 0.75f, 0.75f, true);
                 // ReleaseHdc must follow the draw. The Graphics cannot be used again while its
                 // device context is held.
                 g.ReleaseHdc();
+                g.Dispose();
 
                 return image;
             }
@@ -111,7 +116,10 @@ namespace PDFConverter
         private Image drawText(string text)
         {
             Bitmap bm = new Bitmap(300, 300);
-            Image image = Image.FromHbitmap(bm.GetHbitmap());
+            IntPtr hbitmap = bm.GetHbitmap();
+            Image image = Image.FromHbitmap(hbitmap);
+            deleteHbitmap(hbitmap);
+            bm.Dispose();
             Graphics g = Graphics.FromImage(image);
             g.Clear(Color.White);
             Font f = new Font("Arial", 12, FontStyle.Bold);            
@@ -122,8 +130,30 @@ namespace PDFConverter
             sf.Alignment = StringAlignment.Center;
             Rectangle rect = new Rectangle(0, 0, 300, 300);
             g.DrawString(text, f, sb, rect, sf);
+            sf.Dispose();
+            sb.Dispose();
+            f.Dispose();
+            g.Dispose();
 
             return image;
+        }
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
+        [DllImport("gdiplus.dll")]
+        private static extern int GdipDisposeImage(IntPtr image);
+
+        /// <summary>
+        /// Releases a handle from Bitmap.GetHbitmap: a GDI bitmap on Windows, a GDI+ image under
+        /// Mono's libgdiplus on Linux and the other Unix systems.
+        /// </summary>
+        private static void deleteHbitmap(IntPtr hbitmap)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                GdipDisposeImage(hbitmap);
+            else
+                DeleteObject(hbitmap);
         }
 
         private string[] getError()

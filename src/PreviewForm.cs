@@ -216,6 +216,9 @@ namespace PDFConverter
             format.Alignment     = StringAlignment.Center; // for horizontal alignment
             Rectangle rect2      = m_pictureBox.ClientRectangle;
             graphics.DrawString(PDFConverter.Properties.Resources.NOIMAGE, font, brush, rect2, format);
+            format.Dispose();
+            brush.Dispose();
+            font.Dispose();
          }
          catch { }
       }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -34,6 +35,29 @@ namespace PDFConverter.Tests
                   written = page.GetPixel(x, y).GetBrightness() < 0.5f;
             Assert.True(written);
          }
+      }
+
+      [Fact]
+      public void PagesAndPlaceholdersDrawnAgainAndAgainGiveBackTheirMemory()
+      {
+         PDFFile pdf = new PDFFile(TestFiles.MakePdf(TestFiles.NewFolder(), "pages.pdf", 1));
+         pdf.Initialize();
+         pdf.GetImage(0).Dispose();
+         long before = memoryInUse();
+         for (int i = 0; i < 40; i++)
+         {
+            pdf.GetImage(0).Dispose();
+            pdf.GetLoadingImage().Dispose();
+         }
+         Assert.InRange(memoryInUse() - before, long.MinValue, 40L << 20);
+      }
+
+      private static long memoryInUse()
+      {
+         GC.Collect();
+         GC.WaitForPendingFinalizers();
+         using (Process process = Process.GetCurrentProcess())
+            return process.WorkingSet64;
       }
 
       [Fact]
