@@ -119,10 +119,10 @@ namespace PDFConverter
          m_fileListView.ItemDrag                += this.m_fileListView_ItemDrag;
          m_fileListView.ItemSelectionChanged    += this.m_fileListView_ItemSelectionChanged;
          // With no selection, the menu command passes every listed file rather than nothing.
-         m_fileListView.ContextMenu.MenuItems[0].Click += new EventHandler(FolderTreeViewForm_Click);
+         m_fileListView.ContextMenu.MenuItems[0].Click += new EventHandler(addContextMenuItem_Click);
       }
 
-      void FolderTreeViewForm_Click(object sender, EventArgs e)
+      void addContextMenuItem_Click(object sender, EventArgs e)
       {
          // SelectedOrder keeps items in the order the user picked them, so the output follows
          // click order rather than list order.
@@ -638,8 +638,8 @@ namespace PDFConverter
          return null;
       // The size is in whole kilobytes, rounded down: a 1536-byte file shows "1 Kb" and anything
       // under 1024 bytes shows "0 Kb".
-      long peso = fi.Length / 1024;
-      string info = peso.ToString() + " Kb";
+      long sizeInKb = fi.Length / 1024;
+      string info = sizeInKb.ToString() + " Kb";
 
       ListViewItem lvItem = new ListViewItem(new string[] { shellItem.Text, info }, shellItem.ImageIndex);
       lvItem.Name = lvItem.Text;
