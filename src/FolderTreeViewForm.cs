@@ -569,7 +569,6 @@ namespace PDFConverter
       /// <param name="e">The event data.</param>
       private void folderView_BeforeSelect(Object sender, TreeViewCancelEventArgs e)
       {
-         ShellItem item = (ShellItem) e.Node.Tag;
          // A mouse click on a collapsed node expands it, and BeforeExpand loads the children; any
          // other selection loads them without expanding.
          if ((e.Action == TreeViewAction.ByMouse) && !e.Node.IsExpanded)
@@ -589,7 +588,6 @@ namespace PDFConverter
       /// <param name="e">The event data.</param>
       private void folderView_BeforeExpand(Object sender, TreeViewCancelEventArgs e)
       {
-         ShellItem item = (ShellItem) e.Node.Tag;
          Cursor.Current = Cursors.WaitCursor;
          // When loading fails, the expand is cancelled and the placeholder removed, so the glyph
          // goes away instead of showing an empty node.
