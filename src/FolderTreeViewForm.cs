@@ -603,11 +603,11 @@ namespace PDFConverter
       // The event invoker method of selected folder changing...
       private void OnSelectedFolderChanged(SelectedFolderChangedEventArgs e)
       {
-      // STEP 1 : Setting the ListView content about file info
+      // Setting the ListView content about file info
       m_selectedNode = e.Node;
       // Only readable files ending in ".pdf" are listed; folders and everything else are left out.
       ShellItem item = e.Node.Tag as ShellItem;
-      // Step 1-2 : Remove non-pdf files
+      // Remove non-pdf files
       List<ListViewItem> itemList = new List<ListViewItem>();
       for (int i = 0; i < item.Count; i++)
       {
