@@ -70,7 +70,7 @@ namespace PDFConverter
       m_windows.FolderTreeView.InputFilesChanged += new InputFilesChangedEventHandler(addInputFiles);
       m_windows.InputFileView.InputFilesChanged += new InputFilesChangedEventHandler(addInputFiles);
       m_windows.InputFileView.DeletingSelectedFiles += new DeletingSelectedFilesEventHandler(InputFileView_DeletingSelectedFiles);
-      m_windows.InputFileView.ListViewItemSelectionChanged += new SelectedFileChangedEventHandler(m_inputFileViewForm_ListViewItemSelectionChanged);
+      m_windows.InputFileView.ListViewItemSelectionChanged += new SelectedFileChangedEventHandler(InputFileView_ListViewItemSelectionChanged);
       m_windows.InputFileView.ClearInputFiles += new EventHandler(InputFileView_ClearInputFiles);
       m_windows.Preview.SelectingPageChanged += new SelectingPageChangedEventHandler(Preview_SelectingPageChanged);
       m_progressDialog.UserCancelling += new EventHandler(m_progressDialog_UserCancelling);
@@ -399,7 +399,7 @@ namespace PDFConverter
     /// file selected, a new PDFFile is built, any running workers are stopped, and a fresh worker
     /// starts. With zero or several files selected, both panes are blanked.
     /// </summary>
-    private void m_inputFileViewForm_ListViewItemSelectionChanged(object sender, SelectedFileChangedEventArgs e)
+    private void InputFileView_ListViewItemSelectionChanged(object sender, SelectedFileChangedEventArgs e)
     {
       try
       {
