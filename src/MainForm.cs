@@ -181,7 +181,7 @@ namespace PDFConverter
     {
       System.IO.MemoryStream m = new System.IO.MemoryStream();
       dockPanel.SaveAsXml(m, new UnicodeEncoding());
-      Settings.Default.DockPanelData = Encoding.Unicode.GetString(m.ToArray()).TrimEnd(new char[0]);
+      Settings.Default.DockPanelData = Encoding.Unicode.GetString(m.ToArray()).TrimEnd();
       Settings.Default.Save();
     }
 
