@@ -170,14 +170,14 @@ namespace PDFConverter
       /// <summary>
       /// Sets a method for controlling current, previous, next page.
       /// </summary>
-      /// <param name="count">Selected index count</param>
-      private void setConfigurations(int count, bool bPrevious, bool bNext)
+      /// <param name="index">Selected page index</param>
+      private void setConfigurations(int index, bool bPrevious, bool bNext)
       {
-         m_currentPage = count;
+         m_currentPage = index;
          // The handler is detached while SelectedIndex is set so that changing it in code doesn't
          // call CurrentPage again and recurse.
          m_pageCountComboBox.SelectedIndexChanged -= new EventHandler(m_pageCountComboBox_SelectedIndexChanged);
-         m_pageCountComboBox.SelectedIndex = count;
+         m_pageCountComboBox.SelectedIndex = index;
          m_pageCountComboBox.SelectedIndexChanged += new EventHandler(m_pageCountComboBox_SelectedIndexChanged);
 
          m_buttonPrevious.Enabled       = bPrevious;
@@ -187,7 +187,7 @@ namespace PDFConverter
          // can render that page.
          if (SelectingPageChanged != null)
          {
-            SelectingPageChanged(this, new SelectingPageChangedEventArgs(count));
+            SelectingPageChanged(this, new SelectingPageChangedEventArgs(index));
          }
       }
 
