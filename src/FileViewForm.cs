@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using PDFConverter.Properties;
 using System.Collections;
 using ShellDll;
-using System.Diagnostics;
 using FileBrowser;
 
 namespace PDFConverter
